@@ -251,6 +251,7 @@ namespace LorneLio.Windows
             else
             {
                 this.PromocodeText.Text = StringTable.핬() + LauncherData.Information.Promo;
+                this.PromocodeText.Tag = LauncherData.Information.Promo;
             }
         }
 

@@ -1,0 +1,14 @@
+namespace Launcher.Extension.Enums
+{
+    public enum Status
+    {
+        None,
+        Completed,
+        Error,
+        ErrorHash,
+        InProccess,
+        InProccessDownload,
+        InProccessUpdate,
+        Downloading
+    }
+}
