@@ -129,9 +129,9 @@ namespace LorneLio.Windows
             if (!GameFolder.GetVersionGame(true))
                 return;
             
-            this.DownloadClient();
             if (LauncherData.Information.DevBlogs.Any<LauncherInformation.Devblog>((Func<LauncherInformation.Devblog, bool>)(item => item.DevblogName == GameFolder.GetCurrentVersion())))
             {
+                this.DownloadClient();
                 LauncherInformation.Devblog updateByVersion = LauncherData.Information.DevBlogs.First<LauncherInformation.Devblog>((Func<LauncherInformation.Devblog, bool>)(item => item.DevblogName == GameFolder.GetCurrentVersion()));
                 this._clientDownloader = new ClientDownloader(updateByVersion.UrlUpdateDownload, GameFolder.PathToGame);
                 this._clientDownloader.UpdatedStatusProgress += new ClientDownloader.UpdateStatusProgress(this.Update_Status);
