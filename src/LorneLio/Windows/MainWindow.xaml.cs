@@ -91,14 +91,14 @@ namespace LorneLio.Windows
             if (LauncherData.Information.Servers.Count == 0)
                 return;
             LauncherInformation.ServerInfo server = LauncherData.Information.Servers[0];
-            this.FirstServerOnline.Text = string.Format(StringTable.핅(), (object)server.Online, (object)server.MaxOnline);
+            this.FirstServerOnline.Text = string.Format(StringTable.핅(), server.Online, server.MaxOnline);
             this.FirstServerName.Text = server.Name;
             this.FirstServerIndicator.Fill = server.ColorBrush.ToBrush();
             if (LauncherData.Information.Servers.Count > 1)
             {
                 server = LauncherData.Information.Servers[1];
                 this.SecondServerGrid.Visibility = Visibility.Visible;
-                this.SecondServerOnline.Text = string.Format(StringTable.햄(), (object)server.Online, (object)server.MaxOnline);
+                this.SecondServerOnline.Text = string.Format(StringTable.햄(), server.Online, server.MaxOnline);
                 this.SecondServerName.Text = server.Name;
                 this.SecondServerIndicator.Fill = server.ColorBrush.ToBrush();
             }
@@ -106,15 +106,15 @@ namespace LorneLio.Windows
                 return;
             server = LauncherData.Information.Servers[2];
             this.ThirdServerGrid.Visibility = Visibility.Visible;
-            this.ThirdServerOnline.Text = string.Format(StringTable.햄(), (object)server.Online, (object)server.MaxOnline);
+            this.ThirdServerOnline.Text = string.Format(StringTable.햄(), server.Online, server.MaxOnline);
             this.ThirdServerName.Text = server.Name;
             this.ThirdServerIndicator.Fill = server.ColorBrush.ToBrush();
         }
 
         private void SetPathDownloadToPatch(Button button, string devblogName)
         {
-            if (LauncherData.Information.DevBlogs.Any<LauncherInformation.Devblog>((Func<LauncherInformation.Devblog, bool>)(item => item.DevblogName == devblogName)))
-                button.Tag = (object)LauncherData.Information.DevBlogs.First<LauncherInformation.Devblog>((Func<LauncherInformation.Devblog, bool>)(item => item.DevblogName == devblogName)).UrlDownload;
+            if (LauncherData.Information.DevBlogs.Any(item => item.DevblogName == devblogName))
+                button.Tag = LauncherData.Information.DevBlogs.First(item => item.DevblogName == devblogName).UrlDownload;
             else
                 MessageBox.Show(StringTable.핓() + devblogName);
         }
@@ -129,19 +129,19 @@ namespace LorneLio.Windows
             if (!GameFolder.GetVersionGame(true))
                 return;
             
-            if (LauncherData.Information.DevBlogs.Any<LauncherInformation.Devblog>((Func<LauncherInformation.Devblog, bool>)(item => item.DevblogName == GameFolder.GetCurrentVersion())))
+            if (LauncherData.Information.DevBlogs.Any(item => item.DevblogName == GameFolder.GetCurrentVersion()))
             {
                 this.DownloadClient();
-                LauncherInformation.Devblog updateByVersion = LauncherData.Information.DevBlogs.First<LauncherInformation.Devblog>((Func<LauncherInformation.Devblog, bool>)(item => item.DevblogName == GameFolder.GetCurrentVersion()));
+                LauncherInformation.Devblog updateByVersion = LauncherData.Information.DevBlogs.First(item => item.DevblogName == GameFolder.GetCurrentVersion());
                 this._clientDownloader = new ClientDownloader(updateByVersion.UrlUpdateDownload, GameFolder.PathToGame);
-                this._clientDownloader.UpdatedStatusProgress += new ClientDownloader.UpdateStatusProgress(this.Update_Status);
-                this._clientDownloader.UpdatedDownloadProgress += new ClientDownloader.UpdateDownloadProgress(this.Download_Progress);
-                Task.Run(new Action(this.StartDownload));
+                this._clientDownloader.UpdatedStatusProgress += this.Update_Status;
+                this._clientDownloader.UpdatedDownloadProgress += this.Download_Progress;
+                Task.Run(this.StartDownload);
             }
         }
 
         private void Download_Progress(double percentage, double progress) =>
-            this.Update(string.Format(StringTable.햧(), (object)percentage), percentage, Status.None);
+            this.Update(string.Format(StringTable.햧(), percentage), percentage, Status.None);
 
         private void Update_Status(Status prevStatus)
         {
@@ -173,11 +173,11 @@ namespace LorneLio.Windows
 
         internal void Update(string statusText, double percentage, Status status = Status.None, bool buttonIsEnabled = false)
         {
-            this.Dispatcher.Invoke((Action)(() =>
+            this.Dispatcher.Invoke(() =>
             {
                 this.StatusText.Text = statusText;
                 this.DownloadProgressBar.Value = percentage;
-            }), DispatcherPriority.Background);
+            }, DispatcherPriority.Background);
         }
 
         private void StartDownload()
