@@ -15,7 +15,7 @@ namespace LorneLio
     {
         private bool _contentLoaded;
 
-        private void InitializeComponent(object sender, StartupEventArgs e)
+        private void OnStartup_RunLauncher(object sender, StartupEventArgs e)
         {
             InitilizationLauncher.ShowLoadingScreen(this, typeof(Windows.LoadingScreen));
             SetInitializationLauncher();
@@ -38,7 +38,7 @@ namespace LorneLio
             if (_contentLoaded)
                 return;
             _contentLoaded = true;
-            base.Startup += InitializeComponent;
+            base.Startup += OnStartup_RunLauncher;
             Application.LoadComponent(this, new Uri(StringTable.핀(), UriKind.Relative));
         }
 

@@ -131,7 +131,7 @@ namespace LorneLio.Windows
             
             if (LauncherData.Information.DevBlogs.Any(item => item.DevblogName == GameFolder.GetCurrentVersion()))
             {
-                this.DownloadClient();
+                this.ShowDownloadPanel();
                 LauncherInformation.Devblog updateByVersion = LauncherData.Information.DevBlogs.First(item => item.DevblogName == GameFolder.GetCurrentVersion());
                 this._clientDownloader = new ClientDownloader(updateByVersion.UrlUpdateDownload, GameFolder.PathToGame);
                 this._clientDownloader.UpdatedStatusProgress += this.Update_Status;
@@ -143,30 +143,30 @@ namespace LorneLio.Windows
         private void Download_Progress(double percentage, double progress) =>
             this.Update(string.Format(StringTable.햧(), percentage), percentage, Status.None);
 
-        private void Update_Status(Status prevStatus)
+        private void Update_Status(Status status)
         {
-            switch (prevStatus)
+            switch (status)
             {
                 case Status.Completed:
-                    this.Update(StringTable.할(), 0.0, prevStatus, true);
+                    this.Update(StringTable.할(), 0.0, status, true);
                     break;
                 case Status.Error:
-                    this.Update(StringTable.픶(), 0.0, prevStatus, true);
+                    this.Update(StringTable.픶(), 0.0, status, true);
                     break;
                 case Status.ErrorHash:
-                    this.Update(StringTable.핛(), 0.0, prevStatus, true);
+                    this.Update(StringTable.핛(), 0.0, status, true);
                     break;
                 case Status.InProccess:
-                    this.Update(StringTable.핉(), 100.0, prevStatus);
+                    this.Update(StringTable.핉(), 100.0, status);
                     break;
                 case Status.InProccessDownload:
-                    this.Update(StringTable.핉(), 100.0, prevStatus);
+                    this.Update(StringTable.핉(), 100.0, status);
                     break;
                 case Status.InProccessUpdate:
-                    this.Update(StringTable.핉(), 100.0, prevStatus);
+                    this.Update(StringTable.핉(), 100.0, status);
                     break;
                 case Status.Downloading:
-                    this.Update(StringTable.핃(), 100.0, prevStatus, true);
+                    this.Update(StringTable.핃(), 100.0, status, true);
                     break;
             }
         }
@@ -187,7 +187,7 @@ namespace LorneLio.Windows
             Environment.Exit(0);
         }
 
-        private void DownloadClient()
+        private void ShowDownloadPanel()
         {
             this.StartPanel.Visibility = Visibility.Collapsed;
             this.DownloadPanel.Visibility = Visibility.Visible;
